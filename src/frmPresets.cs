@@ -179,7 +179,7 @@ namespace PulserGUI
 
             butSelectPreset.BackColor = SystemColors.ControlLight;
 
-            MainForm.setStatusBar(strName);
+            MainForm.setStatusBar(lbPresets.SelectedItem.ToString());
         }
 
         private void butAddPreset_Click(object sender, EventArgs e)
