@@ -6,7 +6,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using PulserGUI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
