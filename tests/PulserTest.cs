@@ -31,6 +31,7 @@ namespace PulserGUI.Tests
             // Mono takes ApplicationData from XDG_CONFIG_HOME and the user settings from XDG_DATA_HOME.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", DataFolder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataFolder);
+            Directory.CreateDirectory(DataFolder);
         }
 
         public PulserTest()
@@ -107,7 +108,6 @@ namespace PulserGUI.Tests
         protected string StartController()
         {
             string path = Path.Combine(DataFolder, "pulser-pty");
-            Directory.CreateDirectory(DataFolder);
             File.Delete(path);
             ProcessStartInfo start = new ProcessStartInfo(Path.Combine(Root, "stubs", "controller"), path);
             start.UseShellExecute = false;
