@@ -357,6 +357,7 @@ namespace PulserGUI
                 }
             }
 
+            inputBox.Dispose();
             return result;
         }
 
