@@ -153,9 +153,9 @@ namespace PulserGUI
                     {
                         MainForm.CurrentSettings.Frequency = Convert.ToInt32(Frequency);
                         MainForm.CurrentSettings.NumberOfPulses = Convert.ToInt32(NumberOfPulses);
-                        MainForm.CurrentSettings.PulserEnabled = Convert.ToInt32(1);
+                        MainForm.CurrentSettings.PulserEnabled = 1;
                         MainForm.CurrentSettings.Power = Convert.ToInt32(Voltage);
-                        MainForm.CurrentSettings.TriggerSource = Convert.ToInt32(nSource);
+                        MainForm.CurrentSettings.TriggerSource = nSource;
                         MainForm.CurrentSettings.BurstInterval = Convert.ToInt32(Convert.ToDouble(BurstInterval) * 25);
                         MainForm.CurrentSettings.Delay = Convert.ToInt32(Convert.ToDouble(Delay) * 50);
                         MainForm.CurrentSettings.PulserEnabled = Convert.ToInt32(Enabled);
