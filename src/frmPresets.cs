@@ -266,7 +266,7 @@ namespace PulserGUI
             XDocument xmlFile = XDocument.Load(fileName);
 
             // Readers look up child elements by name, so their order here does not matter.
-            XElement xmlFiltersIn = new XElement("Preset",
+            XElement xmlPreset = new XElement("Preset",
             new XElement("Name", strName),
             new XElement("Voltage", MainForm.txtPower.Text),
             new XElement("Frequency", MainForm.txtFrequency.Text),
@@ -276,23 +276,23 @@ namespace PulserGUI
 
             if (MainForm.tbPower.Tag == "On")
             {
-                xmlFiltersIn.Add(new XElement("Enabled", 1));
+                xmlPreset.Add(new XElement("Enabled", 1));
             }
             else
             {
-                xmlFiltersIn.Add(new XElement("Enabled", 0));
+                xmlPreset.Add(new XElement("Enabled", 0));
             }
 
             if (MainForm.rbInternal.Checked == true)
             {
-                xmlFiltersIn.Add(new XElement("Source", "Internal"));
+                xmlPreset.Add(new XElement("Source", "Internal"));
             }
             else
             {
-                xmlFiltersIn.Add(new XElement("Source", "External"));
+                xmlPreset.Add(new XElement("Source", "External"));
             }
 
-            xmlFile.Element("Presets").Add(xmlFiltersIn);
+            xmlFile.Element("Presets").Add(xmlPreset);
             xmlFile.Save(fileName);
         }
 
